@@ -73,9 +73,9 @@ namespace ePad_visionWidgetDemo
                     fontname));
                 // Each channel is two lowercase hex digits, for example red 255, green 0 and blue
                 // 16 give "ff0010".
-                xmlstr.Append(String.Format("BGColor=\"{0:x2}{1:x2}{2:x2} \" ",
+                xmlstr.Append(String.Format("BGColor=\"{0:x2}{1:x2}{2:x2}\" ",
                     wginfo.BgColor.Red, wginfo.BgColor.Green, wginfo.BgColor.Blue));
-                xmlstr.Append(String.Format("FGColor=\"{0:x2}{1:x2}{2:x2} \" ",
+                xmlstr.Append(String.Format("FGColor=\"{0:x2}{1:x2}{2:x2}\" ",
                     wginfo.FgColor.Red, wginfo.FgColor.Green, wginfo.FgColor.Blue));
                 xmlstr.Append(String.Format("Width=\"{0}\" Height=\"{1}\" ",
                     wginfo.Width.ToString(),
