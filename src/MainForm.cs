@@ -14,7 +14,6 @@ namespace ePad_visionWidgetDemo
         public MainForm()
         {
             Text = "Widget layout";
-            Size = new Size(900, 400);
             foreach (String column in new String[] { "Type", "FontName", "Effect", "Text",
                 "X", "Y", "Width", "Height", "BGColor", "FGColor" })
             {
