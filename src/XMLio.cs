@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Security;
 using System.Text;
 using System.Windows.Forms;
 using Interlink.ePad.ePadVision;
@@ -50,11 +51,12 @@ namespace ePad_visionWidgetDemo
         }
 
         /// <summary>
-        /// Reopens the stream itself, because the last writeXML has already closed it, then writes
-        /// the root end tag.
+        /// Closes the writer that CreateFile leaves open when no writeXML followed (closing the
+        /// one a writeXML already closed does nothing), reopens it, then writes the root end tag.
         /// </summary>
         public void CloseFile()
         {
+            SW.Close();
             AppendFile();
             SW.WriteLine("</WidgetLayout>");
             SW.Close();
@@ -67,10 +69,10 @@ namespace ePad_visionWidgetDemo
 
                 xmlstr.Append(String.Format("<Widget ID=\"{0}\" Type=\"{1}\" ",
                         id,
-                        typestr));
+                        SecurityElement.Escape(typestr)));
                 // Setting more info for the dump
                 xmlstr.Append(String.Format("FontName=\"{0}\" ",
-                    fontname));
+                    SecurityElement.Escape(fontname)));
                 // Each channel is two lowercase hex digits, for example red 255, green 0 and blue
                 // 16 give "ff0010".
                 xmlstr.Append(String.Format("BGColor=\"{0:x2}{1:x2}{2:x2}\" ",
@@ -84,7 +86,7 @@ namespace ePad_visionWidgetDemo
                     wginfo.Left.ToString(),
                     wginfo.Top.ToString()));
                 xmlstr.Append(String.Format("Effect=\"{0}\" Text=\"{1}\" />",
-                    effectstr, wginfo.Text));
+                    SecurityElement.Escape(effectstr), SecurityElement.Escape(wginfo.Text)));
                 SW.WriteLine(xmlstr);
                 // Closing here flushes this widget's line to disk, so the next writer must be
                 // opened with AppendFile.
