@@ -35,7 +35,6 @@ namespace ePad_visionWidgetDemo
 
 		private static void HandleUnhandledException(object o)
 		{
-			Exception exc = o as Exception;
 			MessageBox.Show("An unhandled exception occurred and the application is shutting down.");
 			// Ends the process with exit code 1 without closing forms normally.
 			Environment.Exit(1);
